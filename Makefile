@@ -1,15 +1,15 @@
 export LANG=C.UTF-8
-LIB=001_AlleNexUtility/bin/AlleNex.Utility.dll
-SITE=002_AlleNex/bin/AlleNex.dll
-DB=002_AlleNex/App_Data/AlleNex.db
+LIB=AlleNex.Utility/bin/AlleNex.Utility.dll
+SITE=AlleNex/bin/AlleNex.dll
+DB=AlleNex/App_Data/AlleNex.db
 
 all: $(LIB) $(SITE)
 
-$(LIB): 001_AlleNexUtility/src/*.cs stubs/VisualBasic.cs
+$(LIB): AlleNex.Utility/src/*.cs stubs/VisualBasic.cs
 	mkdir -p $(@D)
 	mcs -t:library -out:$@ $^
 
-$(SITE): 002_AlleNex/src/*.cs stubs/OleDb.cs
+$(SITE): AlleNex/src/*.cs stubs/OleDb.cs
 	mkdir -p $(@D)
 	mcs -t:library -nowarn:436 -out:$@ -r:System.Web,System.Data,System.Configuration,Mono.Data.Sqlite $^
 
@@ -21,7 +21,7 @@ $(DB):
 	cp stubs/AlleNex.db $@
 
 start: all $(DB)
-	fastcgi-mono-server4 /applications=/:$(CURDIR)/002_AlleNex /socket=tcp:127.0.0.1:9000 & nginx -p $(CURDIR)/ -c nginx.conf -g 'daemon off;'
+	fastcgi-mono-server4 /applications=/:$(CURDIR)/AlleNex /socket=tcp:127.0.0.1:9000 & nginx -p $(CURDIR)/ -c nginx.conf -g 'daemon off;'
 
 test: all
 	sh test.sh

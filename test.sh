@@ -1,9 +1,9 @@
 p=0 f=0
 t(){ if eval "$2" >/dev/null; then p=$((p+1)); else f=$((f+1)); echo FAIL: $1; fi; }
-cs(){ csharp -r:001_AlleNexUtility/bin/AlleNex.Utility.dll -r:002_AlleNex/bin/AlleNex.dll -e "$1" | tr -d '"{},' | xargs; }
+cs(){ csharp -r:AlleNex.Utility/bin/AlleNex.Utility.dll -r:AlleNex/bin/AlleNex.dll -e "$1" | tr -d '"{},' | xargs; }
 t Simp2Trid '[ $(cs "AlleNex.Utility.StrConvert.Simp2Trid(\"简体中文\")") = 簡體中文 ]'
 t Trid2Simp '[ $(cs "AlleNex.Utility.StrConvert.Trid2Simp(\"繁體中文\")") = 繁体中文 ]'
-db=002_AlleNex/App_Data/AlleNex.db
+db=AlleNex/App_Data/AlleNex.db
 rm -f $db
 setsid make start >/dev/null 2>&1 &
 u=http://127.0.0.1:8080/upgrade.aspx
