@@ -17,8 +17,7 @@ namespace AlleNex.Utility
         /// </summary>
         public static string Simp2Trid(string str)
         {
-            string line = Strings.StrConv(str, Microsoft.VisualBasic.VbStrConv.TraditionalChinese);
-            return line;
+            return Strings.StrConv(str, VbStrConv.TraditionalChinese);
         }
 
         /// <summary>
@@ -26,8 +25,7 @@ namespace AlleNex.Utility
         /// </summary>
         public static string Trid2Simp(string str)
         {
-            string line = Strings.StrConv(str, Microsoft.VisualBasic.VbStrConv.SimplifiedChinese);
-            return line;
+            return Strings.StrConv(str, VbStrConv.SimplifiedChinese);
         }
     }
 }
